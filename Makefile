@@ -21,4 +21,4 @@ run: deps
 test: deps
 	$(MONO) & mono=$$!; $(NGINX) & nginx=$$!; trap 'kill $$mono $$nginx' EXIT; \
 	for i in $$(seq 180); do curl -sf -o /dev/null http://127.0.0.1:8080/_Includes/MensajeError.aspx && break; sleep 1; done; \
-	node --test tests/KeyFecha.test.js && dotnet test tests
+	node --test tests/*.test.js && dotnet test tests

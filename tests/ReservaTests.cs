@@ -48,6 +48,15 @@ public class ReservaTests
         Assert.Contains($"<span id=\"lblEstado\">{accion}</span>", html);
     }
 
+    [Theory]
+    [InlineData("01/02/2026")]
+    [InlineData("1/2")]
+    public async Task NuevoVaciaLaFecha(string entrada)
+    {
+        var html = await new Sitio().PostBackTexto("Toolbar1$btnNuevo", entrada);
+        Assert.Contains("<input type=\"text\" maxlength=\"10\" name=\"dtpFecha$fecha\" id=\"dtpFecha_fecha\" onkeydown=", html);
+    }
+
     [Fact]
     public async Task LaBarraConfirmaEliminarYAbreLaAyuda()
     {

@@ -34,7 +34,7 @@ public partial class Reserva : PageBase
     protected void Toolbar1_Nuevo_Click(object sender, EventArgs e)
     {
         lblEstado.Text = "Nuevo";
-        dtpFecha.TextBoxResultado.Text = String.Empty;
+        dtpFecha.Fecha = null;
     }
     protected void Toolbar1_Buscar_Click(object sender, EventArgs e)
     {

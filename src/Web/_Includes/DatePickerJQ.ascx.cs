@@ -102,11 +102,11 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
         TextWriter tw = new StringWriter(sbFunctions);
         tw.WriteLine("<script>");
         tw.WriteLine("var formatoFechaDTPicker = '" + formatoJScript + "';");
-        tw.WriteLine("function formatoFecha(e)  ");
+        tw.WriteLine("function asignarFormatoFecha(e)  ");
         tw.WriteLine("{");
         tw.WriteLine("  formatoFechaDTPicker=e;");
         tw.WriteLine("}");
-        tw.WriteLine("formatoFecha('" + formatoJScript + "');");
+        tw.WriteLine("asignarFormatoFecha('" + formatoJScript + "');");
         tw.WriteLine("");
         tw.WriteLine("</script>");
         if (!Page.ClientScript.IsClientScriptBlockRegistered("ScriptFechas"))
@@ -269,8 +269,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
         }
         set
         {
-            if (fecha.Text != String.Empty) _fecha = DateTime.Parse(fecha.Text);
-            else _fecha = value;                        
+            _fecha = value;
             if (_fecha != null)
             {
                 try
