@@ -41,7 +41,7 @@ public class ReservaTests
     [InlineData("Toolbar1$btnImprimir", "Imprimir")]
     [InlineData("Toolbar1$lnkImprimir", "Imprimir")]
     [InlineData("Toolbar1$btnSalir", "Salir")]
-    [InlineData("Toolbar1$LinkButton1", "Salir")]
+    [InlineData("Toolbar1$lnkSalir", "Salir")]
     public async Task CadaBotonDeLaBarraLanzaSuEvento(string control, string accion)
     {
         var html = await new Sitio().PostBackTexto(control, "01/02/2026");

@@ -31,5 +31,5 @@
     <asp:ImageButton ID="btnNuevaReserva" runat="server" ImageUrl="~/imagenes/blanco.png" AlternateText="Nueva reserva" OnClick="btnNuevaReserva_Click" />
     <asp:LinkButton ID="lnkNuevaReserva" runat="server" Text="Nueva reserva" OnClick="lnkNuevaReserva_Click" />
     <asp:ImageButton ID="btnSalir" runat="server" ImageUrl="~/imagenes/blanco.png" AlternateText="Salir" OnClick="btnSalir_Click" />
-    <asp:LinkButton ID="LinkButton1" runat="server" Text="Salir" OnClick="lnkSalir_Click" />
+    <asp:LinkButton ID="lnkSalir" runat="server" Text="Salir" OnClick="lnkSalir_Click" />
 </div>

@@ -133,12 +133,12 @@ public partial class Includes_Toolbar : System.Web.UI.UserControl
     {
         set
         {
-            LinkButton1 = value;
+            lnkSalir = value;
         }
 
         get
         {
-            return LinkButton1;
+            return lnkSalir;
         }
     }
     public ImageButton BotonGuardar
