@@ -23,10 +23,9 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
     {
         if (Session["IDIOMA"] == null)
            { Session.Add("IDIOMA", System.Configuration.ConfigurationManager.AppSettings["IdiomaPorDefecto"].ToString()); }        
-        CultureInfo ci = new CultureInfo(Session["IDIOMA"].ToString());
         Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(Session["IDIOMA"].ToString());
         Thread.CurrentThread.CurrentUICulture = new CultureInfo(Session["IDIOMA"].ToString());
-        formatoFecha = Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortDatePattern.ToString();
+        formatoFecha = Thread.CurrentThread.CurrentUICulture.DateTimeFormat.ShortDatePattern;
         switch (formatoFecha)
         {
             case "M/d/yyyy": formatoFechaJScript = "mm/dd/yyyy";
@@ -86,7 +85,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
     {
         StringBuilder sbAñadirVariableFecha = new StringBuilder();
         TextWriter tw = new StringWriter(sbAñadirVariableFecha);
-        String fechaKey = fecha.UniqueID.ToString();
+        String fechaKey = fecha.UniqueID;
         fechaKey += "fecha";
         tw.WriteLine("<script>");
         tw.WriteLine("var " + fechaKey + " = '" + AutoFecha.ToString().ToLower() + "';");
@@ -162,15 +161,14 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                 switch (fecha.Text.Length)
                 {
                     case 6:
-                        String tmp6 = fecha.Text;
-                        if ((tmp6.Substring(1, 1).ToString() == "/") && (tmp6.Substring(3, 1).ToString() == "/"))
+                        if ((fecha.Text.Substring(1, 1) == "/") && (fecha.Text.Substring(3, 1) == "/"))
                         {
                             if (formatoFechaJScript.ToLower() == "mm/dd/yyyy")
                             {
                                 string p1 = "0" + fecha.Text.Substring(0, 1);
                                 string p2 = "0" + fecha.Text.Substring(2, 1);
                                 string p3 = fecha.Text.Substring(4, 2);
-                                p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                                p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                                 fecha.Text = p1 + "/" + p2 + "/" + p3;
                             }
                             else
@@ -178,7 +176,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string p1 = "0" + fecha.Text.Substring(0, 1);
                                 string p2 = "0" + fecha.Text.Substring(2, 1);
                                 string p3 = fecha.Text.Substring(4, 2);
-                                p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                                p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                                 fecha.Text = p1 + "/" + p2 + "/" + p3;
                             }
                             
@@ -190,7 +188,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string p1 = fecha.Text.Substring(0, 2);
                                 string p2 = fecha.Text.Substring(2, 2);
                                 string p3 = fecha.Text.Substring(4, 2);
-                                p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                                p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                                 fecha.Text = p1 + "/" + p2 + "/" + p3;
                             }
                             else
@@ -198,7 +196,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                                 string p1 = fecha.Text.Substring(0, 2);
                                 string p2 = fecha.Text.Substring(2, 2);
                                 string p3 = fecha.Text.Substring(4, 2);
-                                p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                                p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                                 fecha.Text = p1 + "/" + p2 + "/" + p3;
                             }
                         }
@@ -216,7 +214,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                             string p1 = fecha.Text.Substring(0, 2);
                             string p2 = fecha.Text.Substring(3, 2);
                             string p3 = fecha.Text.Substring(6, 2);
-                            p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                            p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                             fecha.Text = p1 + "/" + p2 + "/" + p3;
                         }
                         else
@@ -224,7 +222,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                             string p1 = fecha.Text.Substring(0, 2);
                             string p2 = fecha.Text.Substring(3, 2);
                             string p3 = fecha.Text.Substring(6, 2);
-                            p3 = DateTime.Now.Year.ToString().Substring(0, 2).ToString() + p3;
+                            p3 = DateTime.Now.Year.ToString().Substring(0, 2) + p3;
                             fecha.Text = p1 + "/" + p2 + "/" + p3;
                         }
                         if (DateTime.TryParse(fecha.Text, out resultado)) _fecha = DateTime.Parse(fecha.Text);
@@ -275,7 +273,7 @@ public partial class Includes_DatePickerJQ : System.Web.UI.UserControl
                 try
                 {
                     InitializeCulture();
-                    formatoFecha = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
+                    formatoFecha = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
                     FormatosFecha();
                     fecha.Text = _fecha.Value.ToString(formatoFechaDTPicker);
                 }
