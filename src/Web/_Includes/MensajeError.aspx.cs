@@ -19,11 +19,7 @@ public partial class Includes_MensajeError : PageBase
     {
         if (!Page.IsPostBack && Session["DESCRIP_ERROR"] != null)
         {
-            String Mensaje = Session["DESCRIP_ERROR"].ToString();
-            if (!IsPostBack)
-            {
-                lblMensaje.Text = Mensaje;
-            }
+            lblMensaje.Text = Session["DESCRIP_ERROR"].ToString();
         }
     }
 }
